@@ -29,11 +29,11 @@ public class musicManager : MonoBehaviour
     {
        
       
-        if (PlayerPrefs.GetInt("music") == 0)
+        if (PlayerPrefs.GetInt("sound") == 0)
         {
             audioSource.mute = false;
         }
-        else if (PlayerPrefs.GetInt("music") == 1)
+        else if (PlayerPrefs.GetInt("sound") == 1)
         {
             audioSource.mute = true;
         }
