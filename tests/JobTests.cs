@@ -76,6 +76,8 @@ public class JobTests
         Assert.Equal(("leaguescene", 2), (Scene, PlayerPrefs.GetInt("country")));
         Do("click backpage", "click back");
         Assert.Equal("menupage", Scene);
+        Do("click myPlay", "key Escape");
+        Assert.Equal("menupage", Scene);
     }
 
     [Fact]

@@ -150,7 +150,9 @@ public class RuleTests
         Assert.Equal((enemy, -2f), (Enemy().transform.position, Player().transform.position.y));
         Do("click myHelp", "click myPause");
         Assert.True(Played("Pausewindow forpause"));
-        Do("click myPlay", "click retryfail");
+        Do("click myPlay");
+        Miss();
+        Do("click retryfail");
         Animator.played.Clear();
         Frames(2);
         Assert.False(Played("myhelp helpdown"));

@@ -217,8 +217,6 @@ namespace UnityEngine
         public static float timeScale = 1;
 
         public static float deltaTime => timeScale / 60f;
-
-        public static float time => (float)Engine.time;
     }
 
     public enum KeyCode

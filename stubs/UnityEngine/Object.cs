@@ -122,13 +122,9 @@ namespace UnityEngine
 
         public Transform transform => gameObject.transform;
 
-        public string tag => gameObject.tag;
-
         public override string name { get => gameObject.name; set => gameObject.name = value; }
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-
-        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
 
         // the copy that Instantiate puts on the new object
         internal virtual Component Clone(GameObject owner)

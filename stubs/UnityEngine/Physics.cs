@@ -87,21 +87,15 @@ namespace UnityEngine
         public GameObject gameObject;
     }
 
+    // a ray along +z, as the camera casts them
     public struct Ray
     {
-        public Vector3 origin, direction;
-
-        public Ray(Vector3 origin, Vector3 direction)
-        {
-            this.origin = origin;
-            this.direction = direction;
-        }
+        public Vector3 origin;
     }
 
     public struct RaycastHit
     {
         public Transform transform;
-        public Collider collider;
         public float distance;
     }
 
@@ -110,14 +104,14 @@ namespace UnityEngine
         public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
 
         // the world point with the same x and y, looking along +z
-        public Ray ScreenPointToRay(Vector3 position) => new Ray(new Vector3(position.x, position.y, transform.position.z), new Vector3(0, 0, 1));
+        public Ray ScreenPointToRay(Vector3 position) => new Ray { origin = new Vector3(position.x, position.y, transform.position.z) };
     }
 
     public static class Physics
     {
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
-        // the nearest enabled collider under the ray's point, for rays along +z as the camera casts them
+        // the nearest enabled collider under the ray's point
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = default;
@@ -128,7 +122,7 @@ namespace UnityEngine
                 if (entry == null) continue;
                 float distance = entry.Value;
                 if (distance < 0 || distance > maxDistance || (found && distance >= hitInfo.distance)) continue;
-                hitInfo = new RaycastHit { transform = c.transform, collider = c, distance = distance };
+                hitInfo = new RaycastHit { transform = c.transform, distance = distance };
                 found = true;
             }
             return found;
@@ -137,8 +131,10 @@ namespace UnityEngine
         // moves the bodies, then sends the messages of the contacts that begin and of the triggers that end
         internal static void Step(float deltaTime)
         {
+            // a kinematic body keeps no velocity
             foreach (Rigidbody rb in Engine.All<Rigidbody>())
-                if (!rb.isKinematic) rb.transform.position += rb.velocity * deltaTime;
+                if (rb.isKinematic) rb.velocity = new Vector3(0, 0, 0);
+                else rb.transform.position += rb.velocity * deltaTime;
             List<Collider> colliders = Engine.All<Collider>().Where(c => c.enabled).ToList();
             HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
