@@ -127,8 +127,10 @@ public class JobTests
         Assert.Equal(("1", "10", 10), (Label("Hit"), Label("score"), PlayerPrefs.GetInt("score1")));
         Assert.Equal(20, enemy.GetComponent<Rigidbody>().velocity.y);
         Do("wait 1");
-        Assert.True(Player().transform.position.y < -2);
         Assert.NotSame(enemy, Enemy());
+        Shoot();
+        Do("wait 1");
+        Assert.True(Player().transform.position.y < -2);
     }
 
     [Fact]

@@ -79,16 +79,12 @@ namespace UnityEngine
                     Message(b, "Start");
                 }
             if (Time.timeScale > 0) Physics.Step(Time.deltaTime);
+            DestroyDue();
             foreach (MonoBehaviour b in scripts)
                 if (Live(b) && b.started) Message(b, "Update");
             foreach (Coroutine c in coroutines.ToList())
                 if (c.resumeAt <= time + 1e-6) Resume(c);
-            foreach (var d in destroys.ToList())
-                if (d.at <= time + 1e-6)
-                {
-                    destroys.Remove(d);
-                    DestroyNow(d.obj);
-                }
+            DestroyDue();
             if (pendingScene != null)
             {
                 string name = pendingScene;
@@ -97,6 +93,17 @@ namespace UnityEngine
                 return true;
             }
             return false;
+        }
+
+        // what was destroyed in the physics step is gone before Update, the rest at the end of the frame
+        static void DestroyDue()
+        {
+            foreach (var d in destroys.ToList())
+                if (d.at <= time + 1e-6)
+                {
+                    destroys.Remove(d);
+                    DestroyNow(d.obj);
+                }
         }
 
         // clears the whole game world, kept objects too, for a fresh start
