@@ -39,7 +39,7 @@ namespace UnityEngine
 
         public static void DestroyImmediate(Object obj) => Engine.DestroyNow(obj);
 
-        public static void DontDestroyOnLoad(Object target) => Engine.Root((target as Component)?.gameObject ?? (GameObject)target).keep = true;
+        public static void DontDestroyOnLoad(Object target) => Engine.Root((GameObject)target).keep = true;
     }
 
     public sealed class GameObject : Object
