@@ -29,7 +29,7 @@ namespace UnityEngine
         Material own;
 
         // each renderer has its own copy of its material, as in Unity
-        public Material material { get => own ??= new Material(); set => own = value; }
+        public Material material => own ??= new Material();
 
         internal override Component Clone(GameObject owner)
         {
