@@ -47,21 +47,26 @@ public static class Host
                 Frame();
                 break;
             case "tap":
-                Input.mousePosition = words.Length == 3 ? new Vector3(Number(words[1]), Number(words[2]), 0) : new Vector3(0, 0, 0);
+                float x = 0, y = 0;
+                if (words.Length == 3 && !(Number(words[1], out x) && Number(words[2], out y))) goto default;
+                Input.mousePosition = new Vector3(x, y, 0);
                 Input.mouseDown = true;
                 Frame();
                 break;
             case "key":
-                Input.key = Enum.Parse<KeyCode>(rest);
+                if (!Enum.TryParse(rest, out KeyCode key)) goto default;
+                Input.key = key;
                 Frame();
                 break;
             case "swipe":
+                if (words.Length < 3 || !Number(words[words.Length - 1], out float dx)) goto default;
                 string name = rest.Substring(0, rest.LastIndexOf(' '));
-                GameObject.Find(name)?.GetComponent<UIScrollView>()?.Drag(Number(words[words.Length - 1]));
+                GameObject.Find(name)?.GetComponent<UIScrollView>()?.Drag(dx);
                 Frame();
                 break;
             case "wait":
-                for (int i = (int)Math.Round(Number(rest) * 60); i > 0; i--) Frame();
+                if (!Number(rest, out float seconds)) goto default;
+                for (int i = (int)Math.Round(seconds * 60); i > 0; i--) Frame();
                 break;
             case "show":
                 if (rest == "") ShowScene();
@@ -74,7 +79,7 @@ public static class Host
         return !Application.quitting;
     }
 
-    static float Number(string word) => float.Parse(word, CultureInfo.InvariantCulture);
+    static bool Number(string word, out float value) => float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 
     // one frame; when it loads a scene, the new scene's first frame too
     static void Frame()

@@ -252,8 +252,8 @@ public static class Scenes
         // the congratulations window: its buttons, the hit label, and the score label as child 8
         GameObject window = Obj("Dialogwindow");
         window.AddComponent<Animator>();
-        congratesdailogwindow dialog = window.AddComponent<congratesdailogwindow>();
-        dialog.AccountName = congratesdailogwindow.AccountValue.google;
+        congradesdailogwindow dialog = window.AddComponent<congradesdailogwindow>();
+        dialog.AccountName = congradesdailogwindow.AccountValue.google;
         foreach (string b in new[] { "replaycongrates", "myHomecomplete", "next", "leader_Board", "fb_Share", "fb_invite", "moregame" })
             Button(b, dialog, b, window);
         Add<UILabel>("hit", window);

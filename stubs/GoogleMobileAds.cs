@@ -38,5 +38,8 @@ namespace GoogleMobileAds.Api
             loaded = false;
             Debug.Log("interstitial ad shown (" + adUnitId + ")");
         }
+
+        // a destroyed ad can't be shown
+        public void Destroy() => loaded = false;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in declarations for the Google Play Games Android bindings and OneSignal's log levels, which nothing in the game calls.
+// Stand-in for Google Play Games: its platform shows one board of the Social stand-in's leaderboards; and declarations of its Android bindings and of OneSignal's log levels, which nothing calls.
 namespace Com.Google.Android.Gms.Common.Api
 {
     public class Status
@@ -25,5 +25,15 @@ public class OneSignal
 {
     public enum LOG_LEVEL
     {
+    }
+}
+
+namespace GooglePlayGames
+{
+    public class PlayGamesPlatform
+    {
+        public static readonly PlayGamesPlatform Instance = new PlayGamesPlatform();
+
+        public void ShowLeaderboardUI(string leaderboardId) => UnityEngine.SocialPlatforms.Leaderboards.Show(leaderboardId);
     }
 }

@@ -78,6 +78,11 @@ public class JobTests
         Assert.Equal("menupage", Scene);
         Do("click myPlay", "key Escape");
         Assert.Equal("menupage", Scene);
+
+        // no change after a first visit left by the back key keeps no country
+        Fresh();
+        Do("click myPlay", "key Escape", "click myPlay", "click nochange");
+        Assert.Equal("leaguescene", Scene);
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 // The rules and branches that the jobs rest on, related cases grouped.
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -82,6 +83,15 @@ public class RuleTests
     }
 
     [Fact]
+    public void EachScriptFileHoldsTheComponentOfItsName()
+    {
+        // Unity attaches a script by the name of its file
+        foreach (string file in Directory.GetFiles(Path.Combine(System.AppContext.BaseDirectory, "../../../../src"), "*.cs", SearchOption.AllDirectories))
+            if (File.ReadAllText(file).Contains(": MonoBehaviour"))
+                Assert.True(typeof(menu).Assembly.GetType(Path.GetFileNameWithoutExtension(file))?.IsSubclassOf(typeof(MonoBehaviour)), file);
+    }
+
+    [Fact]
     public void TheOpponentsAreEveryOtherCountryOnce()
     {
         foreach (int country in new[] { 1, 20, 40 })
@@ -116,7 +126,7 @@ public class RuleTests
     [Fact]
     public void EnemiesMoveInTheirScenesPatterns()
     {
-        // the path movers go along their iTween path and turn back at its end
+        // the path movers go along their iTween path and, after a pause of 0.2 s, turn back at its end
         Fresh(("help", 1), ("missionModeOne", 10));
         ToMission("mission 8");
         Vector3[] path = iTweenPath.GetPath("leftpath");
@@ -127,7 +137,7 @@ public class RuleTests
         }
         At(1, "wait 1.75");
         At(4, "wait 5.25");
-        At(0, "wait 7");
+        At(0, "wait 7.2");
 
         // the random ball appears after a while, then is gone again
         Do("click home", "click myPlay", "click nochange", "click Entryshot", "click mission 5");

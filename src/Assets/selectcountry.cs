@@ -358,7 +358,7 @@ opponentlist();
 }
 void opponentlist ()
 {
-   for (int a=0;a<totalNoOfCountry;a++)
+   for (int a=0;a<totalNoOfCountry-1;a++)
    {
     if(a!=PlayerPrefs.GetInt("country")-1)
     {

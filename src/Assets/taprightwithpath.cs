@@ -52,8 +52,8 @@ StartCoroutine(PauseTween(.2f));
 }
 
   IEnumerator PauseTween (float waitTime) {//use iTween.Pause and iTween.Resume instead of tweening manually
-    yield return new WaitForSeconds(waitTime);
     iTween.Pause(gameObject);
+    yield return new WaitForSeconds(waitTime);
     iTween.Resume(gameObject);
 }
 }

@@ -186,9 +186,9 @@ public class movemnt : MonoBehaviour
                     {
 
                         soundSource.clip = trailsound;
-                    }
 
-                    soundSource.Play();
+                        soundSource.Play();
+                    }
 
                     rb.velocity = Vector3.up * 12 * upvalueforplayer;
 

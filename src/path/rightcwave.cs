@@ -71,9 +71,9 @@ public class rightcwave : MonoBehaviour
 
     IEnumerator PauseTween(float waitTime)
     {
-        yield return new WaitForSeconds(waitTime);
-
         iTween.Pause(gameObject);
+
+        yield return new WaitForSeconds(waitTime);
 
         iTween.Resume(gameObject);
     }

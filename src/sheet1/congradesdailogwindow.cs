@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 
-public class congratesdailogwindow : MonoBehaviour
+public class congradesdailogwindow : MonoBehaviour
 {
     // for store current scene name and for scene change
     Scene currentscene;
@@ -205,7 +205,7 @@ public class congratesdailogwindow : MonoBehaviour
     // for store opponent country 
     void opponentlist()
     {
-        for (int i = 0; i < selectcountry.totalNoOfCountry; i++)
+        for (int i = 0; i < (selectcountry.totalNoOfCountry - 1); i++)
         {
             if (i != PlayerPrefs.GetInt("country") - 1)
             {

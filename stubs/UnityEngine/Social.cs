@@ -9,8 +9,6 @@ namespace UnityEngine
     public static class Social
     {
         public static void ReportScore(long score, string board, Action<bool> callback) => Leaderboards.Report(score, board, callback);
-
-        public static void ShowLeaderboardUI() => Leaderboards.Show();
     }
 }
 
@@ -29,11 +27,11 @@ namespace UnityEngine.SocialPlatforms
             callback?.Invoke(true);
         }
 
-        public static void Show()
+        // the scores of one board, best first
+        public static void Show(string board)
         {
             Debug.Log("leaderboard shown");
-            foreach (var board in boards)
-                Debug.Log("  " + board.Key + ": " + string.Join(", ", board.Value.OrderByDescending(s => s)));
+            if (boards.ContainsKey(board)) Debug.Log("  " + board + ": " + string.Join(", ", boards[board].OrderByDescending(s => s)));
         }
     }
 }

@@ -16,9 +16,13 @@ public class AdMobManager : MonoBehaviour
         RequestInterstitial();
     }
 
-    //for load interstitial
+    //for load interstitial, in place of the one before
     void RequestInterstitial()
     {
+        if (interstitial != null)
+        {
+            interstitial.Destroy();
+        }
         interstitial = new InterstitialAd(interstitialId);
         interstitial.LoadAd(new AdRequest.Builder().Build());
     }

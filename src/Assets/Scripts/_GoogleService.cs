@@ -1,3 +1,4 @@
+using GooglePlayGames;
 using UnityEngine;
 
 public static class _GoogleService
@@ -5,7 +6,7 @@ public static class _GoogleService
     //for show leader board of google play games
     public static void ShowLeaderBoard(string leaderboardId)
     {
-        Social.ShowLeaderboardUI();
+        PlayGamesPlatform.Instance.ShowLeaderboardUI(leaderboardId);
     }
 
     //for submit score on leader board

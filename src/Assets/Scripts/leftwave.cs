@@ -78,9 +78,9 @@ public class leftwave : MonoBehaviour
     //fucntion like for certen time pause and move again
     IEnumerator PauseTween(float waitTime)
     {
-        yield return new WaitForSeconds(waitTime);
-
         iTween.Pause(gameObject);
+
+        yield return new WaitForSeconds(waitTime);
         iTween.Resume(gameObject);
 
     }
