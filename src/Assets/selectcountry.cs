@@ -33,7 +33,7 @@ swipe.text="do you want to";
 select.text="change your country";
 
 GameObject.Find("Scroll1").GetComponent<UIScrollView>().enabled=false;
-for(int z=1;z<=40;z++)
+for(int z=1;z<=totalNoOfCountry;z++)
 	{
 		GameObject.Find("Scroll1").transform.GetChild(z).GetComponent<UIButton>().enabled=false;
 		print(z);
@@ -57,7 +57,7 @@ swipe.text="swipe";
 select.text="Tap to select";
 myobject.SetActive(false);
 GameObject.Find("Scroll1").GetComponent<UIScrollView>().enabled=true;
-for(int z=1;z<=40;z++)
+for(int z=1;z<=totalNoOfCountry;z++)
 	{
 		GameObject.Find("Scroll1").transform.GetChild(z).GetComponent<UIButton>().enabled=true;
 		print("    ;;;;;;;;;;;;;;;;;;"+z);
